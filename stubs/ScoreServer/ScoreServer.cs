@@ -41,7 +41,8 @@ public static class ScoreServer
 		{
 			string table = string.Join("<", File.ReadAllLines(file)
 				.Select(line => line.Trim()).Where(line => line != "")
-				.Select(line => (name: line.Substring(0, line.LastIndexOf(' ')).Trim(), score: int.Parse(line.Substring(line.LastIndexOf(' ') + 1))))
+				.Select(line => line.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+				.Select(words => (name: string.Join(" ", words.SkipLast(1)), score: int.Parse(words[^1])))
 				.OrderByDescending(row => row.score).Select(row => row.name + ">" + row.score));
 			byte[] body = Encoding.UTF8.GetBytes(table);
 			context.Response.OutputStream.Write(body, 0, body.Length);
