@@ -24,11 +24,14 @@ public static class ScoreServer
 		listener.Prefixes.Add("http://localhost:80/");
 		listener.Start();
 		new Thread(() => {
-			try
+			while (true)
 			{
-				while (true) Answer(listener.GetContext(), file);
+				HttpListenerContext context;
+				// Stop ends the wait with this exception, while IsListening may still be true.
+				try { context = listener.GetContext(); }
+				catch (HttpListenerException) { return; }
+				Answer(context, file);
 			}
-			catch (Exception) when (!listener.IsListening) {}
 		}) { IsBackground = true }.Start();
 		return listener;
 	}
