@@ -98,9 +98,10 @@ public class phpScore : MonoBehaviour
 		} else {
 			formText = w.text;
 	
-			// The reply format is entries separated by '<', each "player>score". Every entry adds
-			// one line to each of the three columns, so the rows stay aligned.
-			string[] playerEntries = formText.Split('<');
+			// The reply format is entries separated by '<', each "player>score"; an empty reply or a
+			// trailing '<' leaves no empty entry. Every entry adds one line to each of the three
+			// columns, so the rows stay aligned.
+			string[] playerEntries = formText.Split(new char[] {'<'}, System.StringSplitOptions.RemoveEmptyEntries);
 			int scoreplace = 0;
 			formText = string.Empty;
 				

@@ -40,6 +40,12 @@ public class ScoreBoardTests
 				new DrawnLabel(new Rect(479, 170, 300, 400), "Boris\nAnna\nCyril\n", Color.white, TextAnchor.UpperLeft),
 				new DrawnLabel(new Rect(689, 170, 160, 400), "300\n120\n50\n", Color.white, TextAnchor.UpperRight),
 			}, GUI.labels);
+			// An empty table shows an empty board.
+			File.WriteAllText(table, "");
+			phpScore.mamData = false;
+			ClickScoreAndWait(() => phpScore.mamData);
+			PlayerLoop.Frame(0.01f);
+			Assert.Equal(6, GUI.labels.FindAll(label => label.text == "").Count);
 		}
 		finally
 		{
