@@ -100,10 +100,12 @@ public class phpScore : MonoBehaviour
 	
 			// The reply format is entries separated by '<', each "player>score"; an empty reply or a
 			// trailing '<' leaves no empty entry. Every entry adds one line to each of the three
-			// columns, so the rows stay aligned.
+			// columns, which start empty for each reply, so the rows stay aligned.
 			string[] playerEntries = formText.Split(new char[] {'<'}, System.StringSplitOptions.RemoveEmptyEntries);
 			int scoreplace = 0;
 			formText = string.Empty;
+			formText2 = string.Empty;
+			formText3 = string.Empty;
 				
 			foreach (string entry in playerEntries){
 				string[] playerData = entry.Split('>');  
