@@ -127,8 +127,7 @@ public class phpScore : MonoBehaviour
 			btnNew.renderer.enabled=false;
 			btnScore.renderer.enabled=false;
 			btnQuit.renderer.enabled=false;
-
-			w.Dispose();
 		}
+		w.Dispose();
 	}
 }
