@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class MenuBack : MonoBehaviour
 {
-	public MenuBack() {}
-	
 	// Use this for initialization
 	void Start() {}
 	

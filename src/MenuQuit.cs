@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class MenuQuit : MonoBehaviour
 {
-	public MenuQuit() {}
-	
 	// Use this for initialization
 	void Start() 
 	{

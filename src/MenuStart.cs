@@ -4,8 +4,6 @@ using System.Collections;
 public class MenuStart : MonoBehaviour {
 	private AudioSource audioStart;	
 	
-	public MenuStart() {}
-	
 	// Use this for initialization
 	void Start()
 	{

@@ -3,8 +3,6 @@ using UnityEngine;
 public class NewContinueScript : MonoBehaviour {
 	
 	
-	public NewContinueScript() {}
-	
 	void OnMouseDown()
 	{ 
 		// Resumes play by clearing the game state and restoring normal time scale after a pause.

@@ -4,8 +4,6 @@ public class NewInstantiateScript : MonoBehaviour {
 	public Texture instTextura;
 	private Texture atachedTexture;
 	
-	public NewInstantiateScript() {}
-	
 	// Use this for initialization
 	void Start() { 
 		// Each object gets its own copy of the texture, so later changes to it don't affect other

@@ -3,8 +3,6 @@ using System.Collections;
 
 public class NewInterlaced_Solution : MonoBehaviour {
 	
-	public NewInterlaced_Solution() {}
-
 	// Use this for initialization
 	void Start () {
 		// The renderer is switched on only after a 0.01 second wait, not in the first frame, and
