@@ -7,10 +7,8 @@ public class MenuStart : MonoBehaviour {
 	// Use this for initialization
 	void Start()
 	{
-		AudioSource[] a_zvuky;
-		a_zvuky     = GetComponents<AudioSource>();
 		// Takes the first AudioSource on the object; throws if the object has none.
-		audioStart  = (AudioSource)a_zvuky[0];
+		audioStart = GetComponents<AudioSource>()[0];
 	}
 	
 	// Update is called once per frame
