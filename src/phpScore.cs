@@ -96,12 +96,10 @@ public class phpScore : MonoBehaviour
 		if (w.error != null) {  
 			print (w.error);  
 		} else {
-			formText = w.text;
-	
 			// The reply format is entries separated by '<', each "player>score"; an empty reply or a
 			// trailing '<' leaves no empty entry. Every entry adds one line to each of the three
 			// columns, which start empty for each reply, so the rows stay aligned.
-			string[] playerEntries = formText.Split(new char[] {'<'}, System.StringSplitOptions.RemoveEmptyEntries);
+			string[] playerEntries = w.text.Split(new char[] {'<'}, System.StringSplitOptions.RemoveEmptyEntries);
 			int scoreplace = 0;
 			formText = string.Empty;
 			formText2 = string.Empty;
